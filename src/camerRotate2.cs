@@ -1,0 +1,78 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns the camera with the horizontal axis within a window around its starting yaw, frozen while
+/// a throw is in flight.
+/// </summary>
+public class camerRotate2 : MonoBehaviour {
+
+    // Public Varible
+    public float InputH;
+    public float minAnglef;
+    public float minAnglefA;
+    public float maxAnglef;
+    public float maxAnglefA;
+    Vector3 tempMax;
+    Vector3 tempMin;
+    public Transform target;
+    // Private Varible
+    float angle;
+    float A;
+    float temp2;
+    float temp3;
+    bool chk;
+    // Use this for initialization
+    void Start () {
+        angle = transform.eulerAngles.y;
+        // Example: a start yaw of 90 gives outer bounds 45 to 135 and inner bounds 50 to 130.
+        minAnglef = angle - 45;
+        maxAnglef = angle + 45;
+        minAnglefA = angle-40; 
+        temp3 = maxAnglefA;
+        maxAnglefA = angle+40;
+       
+        tempMax = new Vector3(transform.eulerAngles.x,maxAnglefA,transform.eulerAngles.z);
+        tempMin = new Vector3(transform.eulerAngles.x,minAnglefA,transform.eulerAngles.z); 
+    }
+    private void FixedUpdate()
+    {
+        // Read before the fire check so InputH stays current even while frozen.
+        InputH = ControlFreak2.CF2Input.GetAxis("Horizontal");
+        if(rayCastRope._isFire)
+        {
+            return;
+        }
+      
+       else if(InputH >0.1f)
+        {
+            // Turning right stops at the inner max (start+40); turning left stops at the inner min
+            // (start-40).
+            if(transform.eulerAngles.y>minAnglef)
+            {
+                if(transform.eulerAngles.y<maxAnglefA)
+                {
+                    // 20 degrees per second about world up.
+                    transform.Rotate(Vector3.up, 20 * Time.deltaTime, Space.World);
+                    
+                }
+               
+            }
+           
+        }
+        else if(InputH <0)
+        {
+            // Negative input of any size turns left, unlike the 0.1 dead zone for the right.
+            if(transform.eulerAngles.y>minAnglefA)
+            {
+                if(transform.eulerAngles.y<maxAnglef)
+                {
+                   transform.Rotate(Vector3.up, -20* Time.deltaTime, Space.World);
+                }
+                
+            }
+           
+        }
+
+
+    }
+}
