@@ -73,6 +73,7 @@ public class GameManager : MonoBehaviour
         totalHealth = 1f;
 
         orgPos = msnPanel.transform.position;
+        _audiosrc = GetComponent<AudioSource>();
         
         StartCoroutine(HideMsnBrfLate());
     }
@@ -80,16 +81,20 @@ public class GameManager : MonoBehaviour
     IEnumerator HideMsnBrfLate()
     {
         yield return new WaitForSeconds(10);
+        HideMsnBriefingNow();
     }
     public void ShowMsnBriefing()
     {
+        lastMSg = gameMsgs.text;
         gameMsgs.text = string.Empty;
-        // Overwrites the text just set by the caller with lastMSg.
+        // Writes back the text just set by the caller, kept in lastMSg.
         gameMsgs.text = lastMSg;
+        msnPanel.transform.position = orgPos;
         StartCoroutine(HideMsnBrfLate());
     }
     public void HideMsnBriefingNow()
     {
+        msnPanel.transform.position = newPos;
     }
     public void BtnPause()
     {
