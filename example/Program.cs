@@ -99,6 +99,7 @@ public static class Scene
         reset.btnAnim = btnAnim;
         rayCastRope ray = player.AddComponent<rayCastRope>();
         ray.Rope = rope;
+        ray.temp = player.transform;
         ray.ManiCam = camera;
         ray.playerAnim = playerAnim;
         ray.rayImage = image.AddComponent<Image>();

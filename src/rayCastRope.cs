@@ -113,6 +113,7 @@ public class rayCastRope : MonoBehaviour
     /// </summary>
     void RopeInc()
     {
+        ropeControllSc.Instance.count = 0;
         ropeControllSc.chk = true;
     }
 

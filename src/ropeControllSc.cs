@@ -25,7 +25,7 @@ public class ropeControllSc : MonoBehaviour {
         if (chk)
         {
           
-            // count is never reset here, so later throws reach 4 sooner.
+            // rayCastRope sets count back to 0 at each throw.
             count += Time.deltaTime;
            Debug.Log("Reset Done"+count);
             if(count>=4)

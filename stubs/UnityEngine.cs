@@ -322,7 +322,12 @@ namespace UnityEngine
             else localRotation = localRotation * Quaternion.AngleAxis(angle, axis);
         }
 
-        public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position, Vector3.up); }
+        /// <summary>Turns +z to face the target; a target at its own position leaves it as it is.</summary>
+        public void LookAt(Transform target)
+        {
+            Vector3 to = target.position - position;
+            if (to.magnitude > 1e-5f) rotation = Quaternion.LookRotation(to, Vector3.up);
+        }
     }
 
     public class RectTransform : Transform { }
