@@ -12,7 +12,8 @@ public class vanHitChk : MonoBehaviour {
     public static bool hit =false;
 	// Use this for initialization
 	void Start () {
-	
+        // Reset on each start because static values outlive the instance.
+        hit = false;
 	}
 	
 	// Update is called once per frame
