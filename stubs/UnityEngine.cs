@@ -162,7 +162,6 @@ namespace UnityEngine
         internal static double now;
         public static float timeScale = 1;
         public static float deltaTime { get; internal set; }
-        public static float time { get { return (float)now; } }
     }
 
     public static class Debug
