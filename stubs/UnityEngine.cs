@@ -220,7 +220,7 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object
         {
-            return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
+            return Engine.Active<T>().FirstOrDefault();
         }
     }
 
@@ -558,22 +558,28 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The components of type T on active objects.</summary>
+        internal static IEnumerable<T> Active<T>()
+        {
+            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>();
+        }
+
         static bool Runs(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
         static IEnumerable<MonoBehaviour> Scripts()
         {
-            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => b.enabled);
+            return Active<MonoBehaviour>().Where(b => b.enabled);
         }
 
         internal static IEnumerable<BoxCollider> Boxes()
         {
-            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<BoxCollider>().Where(c => c.enabled);
+            return Active<BoxCollider>().Where(c => c.enabled);
         }
 
         /// <summary>Awake for the scripts of objects that have become active.</summary>
         internal static void Wake()
         {
-            foreach (MonoBehaviour b in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => !b.awoken).ToList())
+            foreach (MonoBehaviour b in Active<MonoBehaviour>().Where(b => !b.awoken).ToList())
             {
                 b.awoken = true;
                 b.Send("Awake");
