@@ -138,6 +138,8 @@ public class GameManager : MonoBehaviour
     }
     public void GameOver()
     {
+        // Once the dialog shows, further damage or the timer's end change nothing.
+        if (dailGameOver.activeSelf) return;
         print("Game Over");
         dailGamePlay.SetActive(false);
         dailGameOver.SetActive(true);

@@ -38,6 +38,8 @@ public class camerRotate2 : MonoBehaviour {
     {
         // Read before the fire check so InputH stays current even while frozen.
         InputH = ControlFreak2.CF2Input.GetAxis("Horizontal");
+        // The yaw as an offset from the start yaw, so bounds below 0 or above 360 hold too.
+        float yaw = angle + Mathf.DeltaAngle(angle, transform.eulerAngles.y);
         if(rayCastRope._isFire)
         {
             return;
@@ -47,9 +49,9 @@ public class camerRotate2 : MonoBehaviour {
         {
             // Turning right stops at the inner max (start+40); turning left stops at the inner min
             // (start-40).
-            if(transform.eulerAngles.y>minAnglef)
+            if(yaw>minAnglef)
             {
-                if(transform.eulerAngles.y<maxAnglefA)
+                if(yaw<maxAnglefA)
                 {
                     // 20 degrees per second about world up.
                     transform.Rotate(Vector3.up, 20 * Time.deltaTime, Space.World);
@@ -62,9 +64,9 @@ public class camerRotate2 : MonoBehaviour {
         else if(InputH <0)
         {
             // Negative input of any size turns left, unlike the 0.1 dead zone for the right.
-            if(transform.eulerAngles.y>minAnglefA)
+            if(yaw>minAnglefA)
             {
-                if(transform.eulerAngles.y<maxAnglef)
+                if(yaw<maxAnglef)
                 {
                    transform.Rotate(Vector3.up, -20* Time.deltaTime, Space.World);
                 }

@@ -19,9 +19,10 @@ public class hostaLev4 : MonoBehaviour {
 	}
     void OnTriggerEnter(Collider other)
     {
-        if (other.tag == "Hook")
+        if (other.tag == "Hook" && !chk)
         {
-            // Setting chk cancels the timed failure, and the level completes 5 s after the hook.
+            // Setting chk cancels the timed failure, and the level completes 5 s after the hook;
+            // once chk is set, by a hook or by her death, a hook does nothing.
             chk = true;
             girlObj.GetComponent<SWS.splineMove>().StartMove();
             girl.SetTrigger("run");
@@ -41,6 +42,7 @@ public class hostaLev4 : MonoBehaviour {
    void fireFun()
     {
         if(!chk){
+        chk = true;
        fireSound.SetActive(true);
         girl.SetTrigger("death");
         kidnapper.SetTrigger("idle");

@@ -40,6 +40,8 @@ public class murderer : MonoBehaviour {
                 return; 
             }
             gameObject.GetComponent<splineMove>().Pause(0);
+            // A hook during the 3 s aim stops the shot and the escape.
+            CancelInvoke("run");
             murdererAnim.SetTrigger("OnKnee");
             Invoke("LevelComplete", 3);
         }

@@ -28,6 +28,8 @@ public class rayCastRope : MonoBehaviour
     void Start()
     {
         camrotaion = new Vector3();
+        // A rope still aimed when the last scene closed does not go on in this one.
+        ropChk = false;
        
     }
 
@@ -74,18 +76,18 @@ public class rayCastRope : MonoBehaviour
                         }
                         else
                         {
-                            // Ground and "untagged" hits are ignored, as is a collider whose
+                            // Ground and "Untagged" hits are ignored, as is a collider whose
                             // BoxCollider is disabled.
                             if (hitL.collider.tag == "Ground")
                             {
 
                                 return;
                             }
-                            else if (hitL.collider.tag == "untagged")
+                            else if (hitL.collider.tag == "Untagged")
                             {
                                 return;
                             }
-                            else if (!hitL.collider.gameObject.GetComponent<BoxCollider>().enabled)
+                            else if (hitL.collider.gameObject.GetComponent<BoxCollider>() && !hitL.collider.gameObject.GetComponent<BoxCollider>().enabled)
                             {
                                 return;
                             }

@@ -17,6 +17,8 @@ public class ropeControllSc : MonoBehaviour {
     // Use this for initialization
     void Start () {
         Instance = this;
+        // A rope still flying when the last scene closed does not go on in this one.
+        chk = false;
 		
 	}
 	

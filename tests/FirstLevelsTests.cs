@@ -292,6 +292,9 @@ public class FirstLevelsTests
         Assert.False(gm.dailGameOver.activeSelf);
         Engine.Run(0.2f);
         Assert.True(gm.dailGameOver.activeSelf);
+        Level.Hook(hostage);
+        Engine.Run(6);
+        Assert.False(hostage.girl.GetBool("run") || gm.dialLevelComplete.activeSelf);
 
         Engine.Reset();
         gm = Scene.GameManager(200);

@@ -11,7 +11,9 @@ public class MurdererTests
     public void J13_HookingTheMurdererAfterHeReachesTheLadyCompletesTheLevelAndHookingHerEndsTheGame()
     {
         Assert.Equal("Level complete", Scene.Play("murderer"));
-        Assert.True(Object.FindObjectOfType<murderer>().murdererAnim.GetBool("OnKnee"));
+        murderer m = Object.FindObjectOfType<murderer>();
+        Assert.True(m.murdererAnim.GetBool("OnKnee"));
+        Assert.False(m.ladyAnim.GetBool("death") || m.murdererAnim.GetBool("run"));
         Assert.False(Object.FindObjectOfType<GameManager>().dailGameOver.activeSelf);
 
         Assert.Equal("Game over", Scene.Play("lady"));

@@ -14,12 +14,15 @@ public class RopeCameraTests
         GameObject off = Scene.Box("Finish", new Vector3(-3, 0, 20));
         off.GetComponent<BoxCollider>().enabled = false;
         GameObject target = Scene.Box("Finish", new Vector3(50, 3, 150));
+        GameObject plain = Scene.Box("Untagged", new Vector3(0, -3, 20));
         Engine.Run(0.1f);
         Input.SetTouches(new Touch { position = Camera.main.WorldToScreenPoint(target.transform.position), phase = TouchPhase.Began });
         Engine.Run(0.1f);
         Scene.Tap(ground.transform);
         Engine.Run(0.1f);
         Scene.Tap(off.transform);
+        Engine.Run(0.1f);
+        Scene.Tap(plain.transform);
         Engine.Run(0.1f);
         Assert.False(rig.playerAnim.GetBool("throw"));
 
@@ -46,7 +49,11 @@ public class RopeCameraTests
         Assert.False(control.resetBtn.GetBool("play"));
         Engine.Run(0.2f);
         Assert.True(control.resetBtn.GetBool("play"));
-        Object.FindObjectOfType<ropReset>().ResetRope(); // the rope's flags are static: leave them at rest
+
+        Engine.Reset(); // the next scene, with the rope still growing in the last one
+        rig = Scene.Rig();
+        Engine.Run(0.5f);
+        Assert.Equal(1, rig.Rope.localScale.z);
     }
 
     [Fact]
@@ -130,6 +137,11 @@ public class RopeCameraTests
         Assert.False(rayCastRope._isFire);
         Assert.Equal(new Vector3(1, 2, 3), chk.cameraOrigional.position);
         Assert.InRange(chk.cameraOrigional.eulerAngles.y, 49.6f, 50.1f);
+        GameObject north = Scene.Make("North");
+        north.AddComponent<camerRotate2>();
+        CF2Input.SetAxis("Horizontal", -1);
+        Engine.Run(3);
+        Assert.InRange(north.transform.eulerAngles.y, 319.6f, 320.1f);
 
         Camera pinched = Scene.Make("Pinch").AddComponent<Camera>();
         pinched.fieldOfView = 5;
