@@ -86,9 +86,6 @@ public class GameManager : MonoBehaviour
     public void ShowMsnBriefing()
     {
         lastMSg = gameMsgs.text;
-        gameMsgs.text = string.Empty;
-        // Writes back the text just set by the caller, kept in lastMSg.
-        gameMsgs.text = lastMSg;
         msnPanel.transform.position = orgPos;
         StartCoroutine(HideMsnBrfLate());
     }
@@ -236,7 +233,7 @@ public class GameManager : MonoBehaviour
             if (m_leftTime > 0)
             {
                 // 125.7 seconds left shows as "2:05".
-                m_text.text = Minutes + ":" + (Seconds).ToString("00");
+                m_text.text = Minutes + ":" + Seconds.ToString("00");
             }
             else
             {
@@ -246,7 +243,7 @@ public class GameManager : MonoBehaviour
     }
     private float GetInitialTime()
     {
-        return (Minutes * 60 + Seconds);
+        return Minutes * 60 + Seconds;
     }
     private int GetLeftMinutes()
     {

@@ -18,7 +18,7 @@ public class MessageSc : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        msgText.text = string.Empty + writeMsg1;
+        msgText.text = writeMsg1;
         Invoke("secMsg",5);
 	}
 	
@@ -40,7 +40,7 @@ public class MessageSc : MonoBehaviour {
     {
         ladyImage.gameObject.SetActive(false);
         PlayerImage.gameObject.SetActive(true);
-        msgText.text =string.Empty+ writeMsg2;
+        msgText.text = writeMsg2;
         Invoke("Off",3);
     }
     public void Off()

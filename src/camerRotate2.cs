@@ -12,15 +12,9 @@ public class camerRotate2 : MonoBehaviour {
     public float minAnglefA;
     public float maxAnglef;
     public float maxAnglefA;
-    Vector3 tempMax;
-    Vector3 tempMin;
     public Transform target;
     // Private Varible
     float angle;
-    float A;
-    float temp2;
-    float temp3;
-    bool chk;
     // Use this for initialization
     void Start () {
         angle = transform.eulerAngles.y;
@@ -28,11 +22,7 @@ public class camerRotate2 : MonoBehaviour {
         minAnglef = angle - 45;
         maxAnglef = angle + 45;
         minAnglefA = angle-40; 
-        temp3 = maxAnglefA;
         maxAnglefA = angle+40;
-       
-        tempMax = new Vector3(transform.eulerAngles.x,maxAnglefA,transform.eulerAngles.z);
-        tempMin = new Vector3(transform.eulerAngles.x,minAnglefA,transform.eulerAngles.z); 
     }
     private void FixedUpdate()
     {

@@ -20,14 +20,12 @@ public class rayCastRope : MonoBehaviour
     public Camera ManiCam;
     public float coutL;
     public float countR;
-    Vector3 camrotaion;
     public Animator playerAnim;
     public Image rayImage;
     Touch touch;
     // Use this for initialization
     void Start()
     {
-        camrotaion = new Vector3();
         // A rope still aimed when the last scene closed does not go on in this one.
         ropChk = false;
        

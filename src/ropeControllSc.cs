@@ -40,7 +40,7 @@ public class ropeControllSc : MonoBehaviour {
 	}
     public void ropeThrow()
     {
-        (chk) = true;
+        chk = true;
         // Growth stops 6 seconds after ropeThrow unless a reset clears chk first.
         Invoke("OffFun", 6);
      
