@@ -34,7 +34,7 @@ public class GameManager : MonoBehaviour
     float currentHealth;
     float totalHealth;
 
-    string lastMSg;
+    string lastMsg;
 
     public AudioClip horn;
     public AudioClip siren;
@@ -44,7 +44,7 @@ public class GameManager : MonoBehaviour
 
     public static GameManager instance;
 
-    bool isLC;
+    bool isLevelComplete;
 
     int Minutes;
     int Seconds;
@@ -85,7 +85,7 @@ public class GameManager : MonoBehaviour
     }
     public void ShowMsnBriefing()
     {
-        lastMSg = gameMsgs.text;
+        lastMsg = gameMsgs.text;
         msnPanel.transform.position = orgPos;
         StartCoroutine(HideMsnBrfLate());
     }
@@ -160,7 +160,7 @@ public class GameManager : MonoBehaviour
     {
         dailGamePlay.SetActive(false);
         dialLevelComplete.SetActive(true);
-        isLC = true;
+        isLevelComplete = true;
         
         // Level 13 hides the next button; any other value leaves it as the scene set it.
         if (Preferences.Instance.Level == 13)
@@ -223,7 +223,7 @@ public class GameManager : MonoBehaviour
     {
         // The countdown stops once the level is complete or the time is spent, so GameOver fires
         // at most once from here.
-        if (m_leftTime > 0 && isLC== false)
+        if (m_leftTime > 0 && isLevelComplete== false)
         {
             m_leftTime -= Time.deltaTime;
 

@@ -8,7 +8,7 @@ public class chorSc : MonoBehaviour {
     public int count;
     public Animator ChartaAnim;
 
-    bool chk ;
+    bool escaping ;
     public GameObject policeCar;
     public GameObject purse;
 
@@ -32,7 +32,7 @@ public class chorSc : MonoBehaviour {
 
             ChartaAnim.SetBool("snatch", true);
             gameObject.GetComponent<SWS.splineMove>().Pause(3);
-            chk = true;
+            escaping = true;
             // Run is invoked at 3.5 s, half a second after the 3-second pause.
             Invoke("run",3.5f);
         }
@@ -43,7 +43,7 @@ public class chorSc : MonoBehaviour {
                 ChartaAnim.SetTrigger("idle");
 
                 gameObject.GetComponent<SWS.splineMove>().Pause(0);
-                chk = false;
+                escaping = false;
 
         }
 
@@ -53,12 +53,12 @@ public class chorSc : MonoBehaviour {
     /// Always shows the purse and the run animation. The speed is 7 if not hooked and 0 if hooked.
     /// </summary>
     void run() {
-        if (chk)
+        if (escaping)
         {
             gameObject.GetComponent<SWS.splineMove>().speed = 7;
             
         }
-        else if(!chk)
+        else if(!escaping)
         {
             gameObject.GetComponent<SWS.splineMove>().speed = 0;
             

@@ -6,7 +6,7 @@ public class hostaLev4 : MonoBehaviour {
     public Animator girl;
     public GameObject girlObj;
     public GameObject fireSound;
-    bool chk;
+    bool decided;
 	// Use this for initialization
 	void Start () {
         // If the girl is not hooked within 65 s she dies and the game ends 4 s after.
@@ -19,11 +19,11 @@ public class hostaLev4 : MonoBehaviour {
 	}
     void OnTriggerEnter(Collider other)
     {
-        if (other.tag == "Hook" && !chk)
+        if (other.tag == "Hook" && !decided)
         {
-            // Setting chk cancels the timed failure, and the level completes 5 s after the hook;
-            // once chk is set, by a hook or by her death, a hook does nothing.
-            chk = true;
+            // A hook cancels the timed failure, and the level completes 5 s after it; once the
+            // outcome is decided, by a hook or by her death, a hook does nothing.
+            decided = true;
             girlObj.GetComponent<SWS.splineMove>().StartMove();
             girl.SetTrigger("run");
             kidnapper.SetTrigger("kneeDown");
@@ -41,8 +41,8 @@ public class hostaLev4 : MonoBehaviour {
     }
    void fireFun()
     {
-        if(!chk){
-        chk = true;
+        if(!decided){
+        decided = true;
        fireSound.SetActive(true);
         girl.SetTrigger("death");
         kidnapper.SetTrigger("idle");

@@ -56,10 +56,10 @@ public class rayCastRope : MonoBehaviour
                     Debug.Log("OUt Side Tag");
                     // Uses Camera.main, not ManiCam.
                     Ray ray = Camera.main.ScreenPointToRay(touch.position);
-                    RaycastHit hitL;
-                    if (Physics.Raycast(ray, out hitL))
+                    RaycastHit hit;
+                    if (Physics.Raycast(ray, out hit))
                     {
-                        if (hitL.collider.tag == "Finish")
+                        if (hit.collider.tag == "Finish")
                         {
                             Debug.Log("Time :" + Time.deltaTime);
                             _isFire = true;
@@ -67,7 +67,7 @@ public class rayCastRope : MonoBehaviour
                             playerAnim.SetBool("throw", true);
                             ropChk = true;
                             raycastChk = false;
-                            temp = hitL.collider.gameObject.transform;
+                            temp = hit.collider.gameObject.transform;
                             Invoke("RopeInc", 1.2f);
                             // obj is hidden only for a Finish hit.
                             obj.SetActive(false);
@@ -76,23 +76,23 @@ public class rayCastRope : MonoBehaviour
                         {
                             // Ground and "Untagged" hits are ignored, as is a collider whose
                             // BoxCollider is disabled.
-                            if (hitL.collider.tag == "Ground")
+                            if (hit.collider.tag == "Ground")
                             {
 
                                 return;
                             }
-                            else if (hitL.collider.tag == "Untagged")
+                            else if (hit.collider.tag == "Untagged")
                             {
                                 return;
                             }
-                            else if (hitL.collider.gameObject.GetComponent<BoxCollider>() && !hitL.collider.gameObject.GetComponent<BoxCollider>().enabled)
+                            else if (hit.collider.gameObject.GetComponent<BoxCollider>() && !hit.collider.gameObject.GetComponent<BoxCollider>().enabled)
                             {
                                 return;
                             }
                             playerAnim.SetBool("throw", true);
                             _isFire = true;
                             ManiCam.DOFieldOfView(43, 1);
-                            temp = hitL.collider.gameObject.transform;
+                            temp = hit.collider.gameObject.transform;
                             ropChk = true;
                             Invoke("RopeInc", 1.2f);
                             raycastChk = false;

@@ -6,10 +6,9 @@ public class susideboy : MonoBehaviour
     public Animator boyAnim;
     public GameObject rope, heroRope, hook;
     /// <summary>
-    /// chk marks that the boy has dropped, and chk1 that he was hooked after that. A hook before
-    /// the drop is ignored.
+    /// hooked counts only after the boy has dropped: a hook before the drop is ignored.
     /// </summary>
-    bool chk, chk1;
+    bool dropped, hooked;
     public GameObject rayImage;
     void Start()
     {
@@ -28,14 +27,14 @@ public class susideboy : MonoBehaviour
         if (other.tag == "drop")
         {
             other.gameObject.SetActive(false);
-            chk = true;
+            dropped = true;
             boyAnim.SetTrigger("drop");
         }
         else if (other.tag == "Hook")
         {
-            if (chk)
+            if (dropped)
             {
-                chk1 = true;
+                hooked = true;
                 other.gameObject.SetActive(false);
                 // Higher angular drag slows the body's spin while it hangs from the rope.
                 gameObject.GetComponent<Rigidbody>().angularDrag = 5;
@@ -49,7 +48,7 @@ public class susideboy : MonoBehaviour
             other.gameObject.SetActive(false);
             // Reaching Respawn without a hook after the drop plays death, and the level never
             // completes.
-            if (chk1)
+            if (hooked)
             {
                 heroRope.SetActive(true);
                 hook.SetActive(true);
