@@ -6,7 +6,7 @@ using Xunit;
 public class FirstLevelsTests
 {
     [Fact]
-    public void J9_TheTutorialShowsItsHandsAndMessagesInTurnAndEndsOnItsTargets()
+    public void TheTutorialShowsItsHandsAndMessagesInTurnAndEndsOnItsTargets()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(90);
@@ -70,7 +70,7 @@ public class FirstLevelsTests
     }
 
     [Fact]
-    public void J10_PurseSnatchersSnatchAndRunUnlessHookedAndThePoliceAnswer()
+    public void PurseSnatchersSnatchAndRunUnlessHookedAndThePoliceAnswer()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(90);
@@ -190,7 +190,7 @@ public class FirstLevelsTests
     }
 
     [Fact]
-    public void J11_AtSchoolAHookWithinTwelveSecondsStopsTheKidnapOtherwiseTheyLeaveAndPausedVanTakesTheHook()
+    public void AtSchoolAHookWithinTwelveSecondsStopsTheKidnapOtherwiseTheyLeaveAndPausedVanTakesTheHook()
     {
         vanStop stop;
         Engine.Reset();
@@ -266,7 +266,7 @@ public class FirstLevelsTests
     }
 
     [Fact]
-    public void J12_TheHostageIsSavedByAHookWithin65SecondsAndHookingTheGirlKillsHer()
+    public void TheHostageIsSavedByAHookWithin65SecondsAndHookingTheGirlKillsHer()
     {
         hostaLev4 hostage = Hostage();
         GameManager gm = Scene.GameManager(200);

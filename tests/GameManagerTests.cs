@@ -14,7 +14,7 @@ public class GameManagerTests
     }
 
     [Fact]
-    public void J1_TheClockCountsDownEndsTheGameAtZeroAndStopsWhenTheLevelIsComplete()
+    public void TheClockCountsDownEndsTheGameAtZeroAndStopsWhenTheLevelIsComplete()
     {
         Engine.Reset();
         Time.timeScale = 0.1f;
@@ -38,7 +38,7 @@ public class GameManagerTests
     }
 
     [Fact]
-    public void J2_PauseResumeAndSettings()
+    public void PauseResumeAndSettings()
     {
         GameManager gm = Start(60);
         gm.BtnPause();
@@ -61,7 +61,7 @@ public class GameManagerTests
     }
 
     [Fact]
-    public void J3_TheLevelEndsAndNextSavesTheProgressUpToTheLastLevel()
+    public void TheLevelEndsAndNextSavesTheProgressUpToTheLastLevel()
     {
         Engine.Reset();
         Preferences.Instance.Level = 2;
@@ -94,7 +94,7 @@ public class GameManagerTests
     }
 
     [Fact]
-    public void J4_DamageEndsTheGameWhenHealthIsSpentAndMessagesShowForTenSeconds()
+    public void DamageEndsTheGameWhenHealthIsSpentAndMessagesShowForTenSeconds()
     {
         GameManager gm = Start(300);
         gm.DamagingCar(0.4f);
@@ -120,7 +120,7 @@ public class GameManagerTests
     }
 
     [Fact]
-    public void J5_HornAndSirenPlayTheirClipsOnTheGameManagersAudioSource()
+    public void HornAndSirenPlayTheirClipsOnTheGameManagersAudioSource()
     {
         GameManager gm = Start(60);
         gm.HornPlay(null);

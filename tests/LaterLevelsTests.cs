@@ -11,7 +11,7 @@ public class LaterLevelsTests
     }
 
     [Fact]
-    public void J14_TheThirdHookOnTheHydrantPutsTheFireOutAndThePlayerReachingTheFireBlowsUp()
+    public void TheThirdHookOnTheHydrantPutsTheFireOutAndThePlayerReachingTheFireBlowsUp()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(200);
@@ -57,7 +57,7 @@ public class LaterLevelsTests
     }
 
     [Fact]
-    public void J15_TheBagIsHandedOverBetweenTheCarsAndTheYellowCarIsTheTarget()
+    public void TheBagIsHandedOverBetweenTheCarsAndTheYellowCarIsTheTarget()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(200);
@@ -118,7 +118,7 @@ public class LaterLevelsTests
     }
 
     [Fact]
-    public void J16_TheBabyTrolleyIsStoppedInTimeOrTheVanTakesTheBaby()
+    public void TheBabyTrolleyIsStoppedInTimeOrTheVanTakesTheBaby()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(200);
@@ -201,7 +201,7 @@ public class LaterLevelsTests
     }
 
     [Fact]
-    public void J17_TheVipCarMeetingTheFinishCarEndsTheGameAndTheHookMustPickTheRightCar()
+    public void TheVipCarMeetingTheFinishCarEndsTheGameAndTheHookMustPickTheRightCar()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(200);
@@ -264,7 +264,7 @@ public class LaterLevelsTests
     }
 
     [Fact]
-    public void J18_TheBoyOnTheRoofIsSavedOnlyByAHookAfterHeDrops()
+    public void TheBoyOnTheRoofIsSavedOnlyByAHookAfterHeDrops()
     {
         foreach (bool hooked in new[] { true, false })
         {
@@ -302,7 +302,7 @@ public class LaterLevelsTests
     }
 
     [Fact]
-    public void J19_TrafficPausesForPeopleShowsOneVehicleASecondAndSpinsItsWheels()
+    public void TrafficPausesForPeopleShowsOneVehicleASecondAndSpinsItsWheels()
     {
         Engine.Reset();
         GameObject car = Level.Mover("Untagged", new Vector3(0, 0, 0), new Vector3(40, 0, 0));
@@ -329,7 +329,7 @@ public class LaterLevelsTests
     }
 
     [Fact]
-    public void J20_ScreenHelpersToggleFadeHideCompleteAndBobTheArrow()
+    public void ScreenHelpersToggleFadeHideCompleteAndBobTheArrow()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(200);

@@ -8,7 +8,7 @@ using Xunit;
 public class MurdererTests
 {
     [Fact]
-    public void J13_HookingTheMurdererAfterHeReachesTheLadyCompletesTheLevelAndHookingHerEndsTheGame()
+    public void HookingTheMurdererAfterHeReachesTheLadyCompletesTheLevelAndHookingHerEndsTheGame()
     {
         Assert.Equal("Level complete", Scene.Play("murderer"));
         murderer m = Object.FindObjectOfType<murderer>();
@@ -22,7 +22,7 @@ public class MurdererTests
     }
 
     [Fact]
-    public void J13_AHookThatMeetsTheMurdererBeforeHeReachesTheLadyLeavesHimGoing()
+    public void AHookThatMeetsTheMurdererBeforeHeReachesTheLadyLeavesHimGoing()
     {
         Engine.Reset();
         Scene.GameManager(90);
@@ -41,7 +41,7 @@ public class MurdererTests
     }
 
     [Fact]
-    public void J13_TheLadyStopsAtHerMarkerAndIdles()
+    public void TheLadyStopsAtHerMarkerAndIdles()
     {
         Engine.Reset();
         GameObject lady = Scene.Box("lady", new Vector3(5, 0, 0));

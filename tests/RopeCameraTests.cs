@@ -6,7 +6,7 @@ using Xunit;
 public class RopeCameraTests
 {
     [Fact]
-    public void J6_ATouchOnATargetThrowsTheRopeAndTheResetButtonPlaysFourSecondsIntoEachGrowth()
+    public void ATouchOnATargetThrowsTheRopeAndTheResetButtonPlaysFourSecondsIntoEachGrowth()
     {
         Engine.Reset();
         rayCastRope rig = Scene.Rig();
@@ -57,7 +57,7 @@ public class RopeCameraTests
     }
 
     [Fact]
-    public void J7_AHitOnAFinishTargetStopsItTheThirdMissEndsTheGameAndResetBringsTheRopeBack()
+    public void AHitOnAFinishTargetStopsItTheThirdMissEndsTheGameAndResetBringsTheRopeBack()
     {
         Engine.Reset();
         GameManager gm = Scene.GameManager(90);
@@ -102,7 +102,7 @@ public class RopeCameraTests
     }
 
     [Fact]
-    public void J8_TheCameraTurnsAndZoomsWithinItsBoundsOnlyWhileTheRopeIsNotFired()
+    public void TheCameraTurnsAndZoomsWithinItsBoundsOnlyWhileTheRopeIsNotFired()
     {
         Engine.Reset();
         rayCastRope._isFire = false;
