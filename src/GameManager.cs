@@ -34,8 +34,6 @@ public class GameManager : MonoBehaviour
     float currentHealth;
     float totalHealth;
 
-    string lastMsg;
-
     public AudioClip horn;
     public AudioClip siren;
     public AudioClip btnSound;
@@ -85,7 +83,6 @@ public class GameManager : MonoBehaviour
     }
     public void ShowMsnBriefing()
     {
-        lastMsg = gameMsgs.text;
         msnPanel.transform.position = orgPos;
         StartCoroutine(HideMsnBrfLate());
     }
